@@ -1,0 +1,23 @@
+using System.Runtime;
+
+namespace APIFrameworkRef
+{
+    //轴线
+    public class Axis
+    {
+        private int m_ID;
+
+        public Axis()
+        {
+            int iD = TSGlobalVal.ID;
+            TSGlobalVal.ID = (-9999);
+            m_ID = iD;
+        }
+
+        ///设置ID
+        public void SetID(int axisID)
+        {
+            m_ID = axisID;
+        }
+    }
+}

@@ -1,0 +1,26 @@
+using System;
+using System.Runtime;
+
+namespace APIFrameworkRef
+{
+    //荷载数据
+    public class LoadCaseData : IDisposable
+    {
+        unsafe public LoadCase* m_loadcase;
+
+        protected unsafe virtual void Dispose(bool A_0)
+        {
+            if (A_0)
+            {
+                //托管对象
+                Module1.delete((void*)m_loadcase, 72uL);        
+            }
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+    }
+}

@@ -1,0 +1,38 @@
+using System.Runtime;
+
+namespace APIFrameworkRef
+{
+    ///悬挑板
+    public class Plao
+    {
+        private int m_ID;
+
+        public Plao()
+        {
+            int iD = TSGlobalVal.ID;
+            TSGlobalVal.ID = (-9999);
+            m_ID = iD;
+        }
+
+        /// <summary>
+        /// 获取悬挑板ID
+        /// </summary>
+        /// <returns></returns>
+        public int GetID()
+        {
+            return m_ID;
+        }
+
+        ///获取悬挑板截面
+        unsafe public int GetSect()
+        {
+            return Module1.dhr((global::Model*)Module1.dot(), m_ID);
+        }
+
+        /// ///设置悬挑板截面
+        unsafe public void SetSect(int isect)
+        {
+            Module1.dhq((global::Model*)Module1.dot(), m_ID, isect);
+        }
+    }
+}

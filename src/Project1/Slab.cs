@@ -1,0 +1,32 @@
+using System.Runtime;
+
+namespace APIFrameworkRef
+{
+    //楼板
+    public class Slab
+    {
+        private int m_ID;
+
+        public Slab()
+        {
+            int iD = TSGlobalVal.ID;
+            TSGlobalVal.ID = (-9999);
+            m_ID = iD;
+        }
+
+        /// <summary>
+        /// 获取楼板ID
+        /// </summary>
+        /// <returns></returns>
+        public int GetID()
+        {
+            return m_ID;
+        }
+
+        /// 设置楼板厚度、恒载、活载及标高
+        unsafe public void Set(int thick, int deadFaceLoad, float liveFaceLoad, int elevation)
+        {
+            Module1.dhz((global::Model*)Module1.dot(), m_ID, thick, deadFaceLoad, liveFaceLoad, elevation);
+        }
+    }
+}

@@ -1,0 +1,50 @@
+using System.Runtime;
+
+namespace APIFrameworkRef
+{
+    //墙洞口
+    public class WallHole
+    {
+        private int m_ID;
+
+        public WallHole()
+        {
+            int iD = TSGlobalVal.ID;
+            TSGlobalVal.ID = (-9999);
+            m_ID = iD;
+        }
+
+        /// <summary>
+        /// 获取洞口ID
+        /// </summary>
+        /// <returns></returns>
+        public int GetID()
+        {
+            return m_ID;
+        }
+
+        /// <summary>
+        /// 获取墙洞口截面
+        /// </summary>
+        unsafe public int GetSect()
+        {
+            return Module1.dif((global::Model*)Module1.dot(), m_ID);
+        }
+
+        /// <summary>
+        /// 设置墙洞口截面
+        /// </summary>
+        unsafe public void SetSect(int isect)
+        {
+            Module1.die((global::Model*)Module1.dot(), m_ID, isect);
+        }
+
+        /// <summary>
+        /// 设置墙洞口分段
+        /// </summary>
+        unsafe public void SetSeg(int isect, int ec, int BtmEle)
+        {
+            Module1.dic((global::Model*)Module1.dot(), m_ID, isect, ec, BtmEle);
+        }
+    }
+}

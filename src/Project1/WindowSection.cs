@@ -1,0 +1,26 @@
+using System;
+using System.Runtime;
+
+namespace APIFrameworkRef
+{
+    public class WindowSection : IDisposable
+    {
+        unsafe public tagkwindw* m_sect;
+
+        protected unsafe virtual void Dispose(bool A_0)
+        {
+            if (A_0)
+            {
+                //托管对象
+                Module1.delete((void*)m_sect, 32uL);
+            }
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+
+    }
+}
