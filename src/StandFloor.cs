@@ -116,7 +116,7 @@ namespace APIFrameworkRef
         /// <returns>  Ǵ <see cref="Node"/>  ȯմϴ.</returns>
         public Node AddNode( float x, float y )
         {
-            unsafe { CAPI.atoapi = CAPI.ANKAddNode (x, y); }
+            unsafe { TSGlobalVal.ID = CAPI.ANKAddNode (x, y); }
             Node node = new Node();
 
             int pmid = node.GetID();
@@ -145,7 +145,7 @@ namespace APIFrameworkRef
         /// <returns> <see cref="Net"/>  ȯմϴ.</returns>
         public Net AddLineNet( int startNode, int endNode )
         {
-            unsafe { CAPI.atoapi = CAPI.ANKAddLineNet (startNode, endNode); }
+            unsafe { TSGlobalVal.ID = CAPI.ANKAddLineNet (startNode, endNode); }
             Net net = new Net();
             
             int pmid = net.GetID();
@@ -164,7 +164,7 @@ namespace APIFrameworkRef
         /// <returns> <see cref="Net"/>  ȯմϴ.</returns>
         public Net AddArcNet( int centerNode, int startNode, int endNode )
         {
-            unsafe { CAPI.atoapi = CAPI.ANKAddArcNet (centerNode, startNode, endNode); }
+            unsafe { TSGlobalVal.ID = CAPI.ANKAddArcNet (centerNode, startNode, endNode); }
             Net net = new Net();
             
             int pmid = net.GetID();
@@ -197,7 +197,7 @@ namespace APIFrameworkRef
         /// <returns> <see cref="Beam"/> </returns>
         public Beam AddBeam( int isect, int netID , int offset , int startEle , int endEle , float  rotateAng )
         {
-            unsafe { CAPI.atoapi = CAPI.ANKAddBeam (isect, netID, offset, startEle, endEle, rotateAng); }
+            unsafe { TSGlobalVal.ID = CAPI.ANKAddBeam (isect, netID, offset, startEle, endEle, rotateAng); }
             Beam beam = new Beam();
 
             int pmid = beam.GetID();
@@ -215,7 +215,7 @@ namespace APIFrameworkRef
         /// <returns>  Ǵ <see cref="Beam"/>  ȯմϴ.</returns>
         public Beam AddBeam(int isect, int netID )
         {
-            unsafe { CAPI.atoapi = CAPI.ANKAddBeam (isect, netID); }
+            unsafe { TSGlobalVal.ID = CAPI.ANKAddBeam (isect, netID); }
             Beam beam = new Beam();
 
             int id = beam.GetID();
@@ -262,7 +262,7 @@ namespace APIFrameworkRef
         /// <returns> <see cref="Column"/> </returns>
         public Column AddColumn(int isect, int nodeID , int offsetX , int offsetY , int BtmEle , float rotateAng)
         {
-            unsafe { CAPI.atoapi = CAPI.ANKAddColumn (isect, nodeID, offsetX, offsetY, BtmEle, rotateAng); }
+            unsafe { TSGlobalVal.ID = CAPI.ANKAddColumn (isect, nodeID, offsetX, offsetY, BtmEle, rotateAng); }
             Column column = new Column();
 
 
@@ -282,7 +282,7 @@ namespace APIFrameworkRef
         /// <returns>  Ǵ <see cref="Column"/>  ȯմϴ.</returns>
         public Column AddColumn(int isect, int nodeID )
         {
-            unsafe { CAPI.atoapi = CAPI.ANKAddColumn (isect, nodeID); }
+            unsafe { TSGlobalVal.ID = CAPI.ANKAddColumn (isect, nodeID); }
             Column column = new Column();
 
             int pmid = column.GetID();
@@ -330,7 +330,7 @@ namespace APIFrameworkRef
         /// <returns> <see cref="Wall"/> </returns>
         public Wall AddWall(int isect, int netID , int offset , int btmEle , int startEle , int endEle )
         {
-            unsafe { CAPI.atoapi = CAPI.ANKAddWall (isect, netID, offset, btmEle, startEle, endEle); }
+            unsafe { TSGlobalVal.ID = CAPI.ANKAddWall (isect, netID, offset, btmEle, startEle, endEle); }
             Wall wall = new Wall();
            
             int pmid = wall.GetID();
@@ -348,7 +348,7 @@ namespace APIFrameworkRef
         /// <returns>  Ǵ <see cref="Wall"/>  ȯմϴ.</returns>
         public Wall AddWall(int isect, int netID )
         {
-            unsafe { CAPI.atoapi = CAPI.ANKAddWall (isect, netID); }
+            unsafe { TSGlobalVal.ID = CAPI.ANKAddWall (isect, netID); }
             Wall wall = new Wall();
 
             int pmid = wall.GetID();
@@ -386,7 +386,7 @@ namespace APIFrameworkRef
         /// <param name="isect"> <see cref="Section.ID"/> մϴ</param>
         public Brace AddBrace(int isect, int startNodeID, int endNodeID, int startOffsetX, int startOffsetY, int startEle, int endOffsetX, int endOffsetY, int endEle, float rotateAng, int wholeEx, int wholeEy)
         {
-            unsafe { CAPI.atoapi = CAPI.ANKAddBrace (isect, startNodeID, endNodeID, startOffsetX, startOffsetY, startEle, endOffsetX, endOffsetY, endEle, rotateAng, wholeEx, wholeEy); }
+            unsafe { TSGlobalVal.ID = CAPI.ANKAddBrace (isect, startNodeID, endNodeID, startOffsetX, startOffsetY, startEle, endOffsetX, endOffsetY, endEle, rotateAng, wholeEx, wholeEy); }
             Brace brace = new Brace();
           
             int pmid = brace.GetID();
@@ -399,7 +399,7 @@ namespace APIFrameworkRef
         /// <param name="isect"> <see cref="Section.ID"/> մϴ</param>
         public Brace AddBrace(int isect, int startNodeID, int endNodeID, int startEle, int endEle, float rotateAng)
         {
-            unsafe { CAPI.atoapi = CAPI.ANKAddBrace (isect, startNodeID, endNodeID, startEle, endEle, rotateAng); }
+            unsafe { TSGlobalVal.ID = CAPI.ANKAddBrace (isect, startNodeID, endNodeID, startEle, endEle, rotateAng); }
             Brace brace = new Brace();
           
             int pmid = brace.GetID();
@@ -438,7 +438,7 @@ namespace APIFrameworkRef
         /// <returns> <see cref="WallHole"/> </returns>
         public WallHole AddWallHole ( int isect , int WallID , int ec , int BtmEle )
         {
-            unsafe { CAPI.atoapi = CAPI.ANKAddWallHole (isect, WallID, ec, BtmEle); }
+            unsafe { TSGlobalVal.ID = CAPI.ANKAddWallHole (isect, WallID, ec, BtmEle); }
             WallHole wallHole = new WallHole();
 
             int pmid = wallHole.GetID();
@@ -496,7 +496,7 @@ namespace APIFrameworkRef
         /// <returns>  Ǵ <see cref="SlabHole"/>  ȯմϴ.</returns>
         public SlabHole AddSlabHole( int isect, int slabID ,int baseNode , int ex , int ey, float rotateAng)
         {
-            unsafe { CAPI.atoapi = CAPI.ANKAddSlabHole (isect, slabID, baseNode, ex, ey, rotateAng); }
+            unsafe { TSGlobalVal.ID = CAPI.ANKAddSlabHole (isect, slabID, baseNode, ex, ey, rotateAng); }
             SlabHole slabHole = new SlabHole();
 
             int pmid = slabHole.GetID();
@@ -528,7 +528,7 @@ namespace APIFrameworkRef
         /// <returns>  Ͽ   <see cref="Plao"/>  ȯմϴ.</returns>
         public Plao AddPlao(int isect, int netID, int ec, int ez, int dr)
         {
-            unsafe { CAPI.atoapi = CAPI.ANKAddPlao (isect, netID, ec, ez, dr); }
+            unsafe { TSGlobalVal.ID = CAPI.ANKAddPlao (isect, netID, ec, ez, dr); }
             Plao plao = new Plao();
 
             int pmid = plao.GetID();
@@ -925,7 +925,7 @@ namespace APIFrameworkRef
                 int num = CAPI.ANKGetNodeQty ();
                 for (int index = 0; index < num; ++index)
                 {
-                    CAPI.atoapi = CAPI.ANKGetNodeID (index + 1);
+                    TSGlobalVal.ID = CAPI.ANKGetNodeID (index + 1);
                     Node node = new Node();
 
                     int pmid = node.GetID();
@@ -935,7 +935,7 @@ namespace APIFrameworkRef
                 int num1 = CAPI.ANKGetNetQty ();
                 for (int index = 0; index < num1; ++index)
                 {
-                    CAPI.atoapi = CAPI.ANKGetNetID (index + 1);
+                    TSGlobalVal.ID = CAPI.ANKGetNetID (index + 1);
                     Net net = new Net();
  
                     int pmid = net.GetID();
@@ -945,7 +945,7 @@ namespace APIFrameworkRef
                 int num3 = CAPI.ANKGetSlabHoleQty ();
                 for (int index = 0; index < num3; ++index)
                 {
-                    CAPI.atoapi = CAPI.ANKGetSlabHoleID (index + 1);
+                    TSGlobalVal.ID = CAPI.ANKGetSlabHoleID (index + 1);
                     SlabHole slabHole = new SlabHole();
 
 
@@ -956,7 +956,7 @@ namespace APIFrameworkRef
                 int num4 = CAPI.ANKGetPlaoQty ();
                 for (int index = 0; index < num4; ++index)
                 {
-                    CAPI.atoapi = CAPI.ANKGetPlaoID (index + 1);
+                    TSGlobalVal.ID = CAPI.ANKGetPlaoID (index + 1);
                     Plao plao = new Plao();
 
                     int pmid = plao.GetID();
@@ -982,7 +982,7 @@ namespace APIFrameworkRef
                 int num = CAPI.ANKGetBeamQty ();
                 for (int index = 0; index < num; ++index)
                 {
-                    CAPI.atoapi = CAPI.ANKGetBeamID (index + 1);
+                    TSGlobalVal.ID = CAPI.ANKGetBeamID (index + 1);
                     Beam beam = new Beam();
 
                     int pmid = beam.GetID();
@@ -1008,7 +1008,7 @@ namespace APIFrameworkRef
                 int num = CAPI.ANKGetColumnQty ();
                 for (int index = 0; index < num; ++index)
                 {
-                    CAPI.atoapi = CAPI.ANKGetColumnID (index + 1);
+                    TSGlobalVal.ID = CAPI.ANKGetColumnID (index + 1);
                     Column column = new Column();
 
                     int pmid = column.GetID();
@@ -1033,7 +1033,7 @@ namespace APIFrameworkRef
                 int num = CAPI.ANKGetWallQty ();
                 for (int index = 0; index < num; ++index)
                 {
-                    CAPI.atoapi = CAPI.ANKGetWallID (index + 1);
+                    TSGlobalVal.ID = CAPI.ANKGetWallID (index + 1);
                     Wall wall = new Wall();
 
                     int pmid = wall.GetID();
@@ -1058,7 +1058,7 @@ namespace APIFrameworkRef
                 int num = CAPI.ANKGetWallHoleQty ();
                 for (int index = 0; index < num; ++index)
                 {
-                    CAPI.atoapi = CAPI.ANKGetWallHoleID (index + 1);
+                    TSGlobalVal.ID = CAPI.ANKGetWallHoleID (index + 1);
                     WallHole wndr = new WallHole();
 
                     int pmid = wndr.GetID();
@@ -1083,7 +1083,7 @@ namespace APIFrameworkRef
                 int num = CAPI.ANKGetSlabQty ();
                 for (int index = 0; index < num; ++index)
                 {
-                    CAPI.atoapi = CAPI.ANKGetSlabID (index + 1);
+                    TSGlobalVal.ID = CAPI.ANKGetSlabID (index + 1);
                     Slab slab = new Slab();
 
 
@@ -1109,7 +1109,7 @@ namespace APIFrameworkRef
                 int num = CAPI.ANKGetBraceQty ();
                 for (int index = 0; index < num; ++index)
                 {
-                    CAPI.atoapi = CAPI.ANKGetBraceID (index + 1);
+                    TSGlobalVal.ID = CAPI.ANKGetBraceID (index + 1);
                     Brace brace = new Brace();
 
                     int pmid = brace.GetID();

@@ -11,6 +11,14 @@ namespace APIFrameworkRef
         unsafe public NaturalFloor* m_NaturalFloor;
 
         /// <summary>
+        /// 构造函数
+        /// </summary>
+        public unsafe RealFloor()
+        {
+            m_NaturalFloor = (NaturalFloor*)Module1.@new(44uL);
+        }
+
+        /// <summary>
         /// 释放自然层对象
         /// </summary>
         unsafe void releaseArrayRegions()
