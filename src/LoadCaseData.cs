@@ -8,9 +8,9 @@ namespace APIFrameworkRef
     {
         unsafe public LoadCase* m_loadcase;
 
-        protected unsafe virtual void Dispose(bool A_0)
+        protected unsafe virtual void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 //托管对象
                 Module1.delete((void*)m_loadcase, 72uL);        

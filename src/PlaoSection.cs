@@ -7,9 +7,9 @@ namespace APIFrameworkRef
     public class PlaoSection : IDisposable
     {
         unsafe public tagkbalcn* m_sect;
-        protected unsafe virtual void Dispose(bool A_0)
+        protected unsafe virtual void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 //托管对象
                 Module1.delete((void*)m_sect, 24uL);

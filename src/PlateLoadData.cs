@@ -39,9 +39,9 @@ namespace APIFrameworkRef
         }
 
 
-        protected unsafe virtual void Dispose(bool A_0)
+        protected unsafe virtual void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 //托管对象
                 Module1.delete((void*)m_plateload, 32uL);

@@ -75,9 +75,9 @@ namespace APIFrameworkRef
             return Module1.dhc(m_NaturalFloor);
         }
 
-        protected unsafe virtual void Dispose(bool A_0)
+        protected unsafe virtual void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 //托管对象
                 Module1.delete((void*)this.m_NaturalFloor, 44uL);
