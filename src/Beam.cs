@@ -28,7 +28,7 @@ namespace APIFrameworkRef
         /// </summary>
         unsafe public int GetSect()
         {
-            return Module1.dop((global::Model*)Module1.dot(), m_ID);
+            return Module1.dop(Module1.dot(), m_ID);
         }
 
         /// <summary>
@@ -36,7 +36,7 @@ namespace APIFrameworkRef
         /// </summary>
         unsafe public void SetSect(int isect)
         {
-            Module1.doo((global::Model*)Module1.dot(), m_ID, isect);
+            Module1.doo(Module1.dot(), m_ID, isect);
         }
 
         /// <summary>
@@ -44,7 +44,7 @@ namespace APIFrameworkRef
         /// </summary>
         unsafe public void SetSeg(int isect, int offset, int startEle, int endEle, float rotateAng)
         {
-            Module1.dom((global::Model*)Module1.dot(), m_ID, isect, offset, startEle, endEle, rotateAng);
+            Module1.dom(Module1.dot(), m_ID, isect, offset, startEle, endEle, rotateAng);
         }
 
         /// <summary>
@@ -52,7 +52,7 @@ namespace APIFrameworkRef
         /// </summary>
         unsafe public float GetConcreteGrade()
         {
-            return Module1.doj((global::Model*)Module1.dot(), m_ID);
+            return Module1.doj(Module1.dot(), m_ID);
         }
 
         /// <summary>
@@ -60,7 +60,7 @@ namespace APIFrameworkRef
         /// </summary>
         unsafe public void SetConcreteGrade(float hntdj)
         {
-            Module1.doi((global::Model*)Module1.dot(), m_ID, hntdj);
+            Module1.doi(Module1.dot(), m_ID, hntdj);
         }
 
         /// <summary>
@@ -68,7 +68,7 @@ namespace APIFrameworkRef
         /// </summary>
         unsafe public float GetSteelGrade()
         {
-            return Module1.doh((global::Model*)Module1.dot(), m_ID);
+            return Module1.doh(Module1.dot(), m_ID);
         }
 
         /// <summary>
@@ -76,7 +76,7 @@ namespace APIFrameworkRef
         /// </summary>
         unsafe public void SetSteelGrade(float gangh)
         {
-            Module1.dog((global::Model*)Module1.dot(), m_ID, gangh);
+            Module1.dog(Module1.dot(), m_ID, gangh);
         }
 
         /// <summary>
@@ -84,7 +84,7 @@ namespace APIFrameworkRef
         /// </summary>
         unsafe public int GetSeisGrade()
         {
-            return Module1.dof((global::Model*)Module1.dot(), m_ID);
+            return Module1.dof(Module1.dot(), m_ID);
         }
 
         /// <summary>
@@ -92,7 +92,7 @@ namespace APIFrameworkRef
         /// </summary>
         unsafe public void SetSeisGrade(int kzdj)
         {
-            Module1.doe((global::Model*)Module1.dot(), m_ID, kzdj);
+            Module1.doe(Module1.dot(), m_ID, kzdj);
         }
 
         /// <summary>
@@ -100,7 +100,7 @@ namespace APIFrameworkRef
         /// </summary>
         unsafe public int GetLinkLeft()
         {
-            return Module1.dod((global::Model*)Module1.dot(), m_ID);
+            return Module1.dod(Module1.dot(), m_ID);
         }
 
         /// <summary>
@@ -108,7 +108,7 @@ namespace APIFrameworkRef
         /// </summary>
         unsafe public int GetLinkRight()
         {
-            return Module1.doc((global::Model*)Module1.dot(), m_ID);
+            return Module1.doc(Module1.dot(), m_ID);
         }
     }
 }

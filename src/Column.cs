@@ -22,55 +22,55 @@ namespace APIFrameworkRef
         // 获取柱截面属性
         unsafe public int GetSect()
         {
-            return Module1.djr((global::Model*)Module1.dot(), m_ID);
+            return Module1.djr(Module1.dot(), m_ID);
         }
 
         // 设置柱截面属性
         unsafe public void SetSect(int isect)
         {
-            Module1.djq((global::Model*)Module1.dot(), m_ID, isect);
+            Module1.djq(Module1.dot(), m_ID, isect);
         }
 
         // 设置柱截面信息
         unsafe public void SetSeg(int isect, int offsetX, int offsetY, int BtmEle, float rotateAng)
         {
-            Module1.djo((global::Model*)Module1.dot(), m_ID, isect, offsetX, offsetY, BtmEle, rotateAng);
+            Module1.djo(Module1.dot(), m_ID, isect, offsetX, offsetY, BtmEle, rotateAng);
         }
 
         // 获取柱砼强度
         unsafe public float GetConcreteGrade()
         {
-            return Module1.djl((global::Model*)Module1.dot(), m_ID);
+            return Module1.djl(Module1.dot(), m_ID);
         }
 
         // 设置柱砼强度
         unsafe public void SetConcreteGrade(float hntdj)
         {
-            Module1.djk((global::Model*)Module1.dot(), m_ID, hntdj);
+            Module1.djk(Module1.dot(), m_ID, hntdj);
         }
 
         // 获取柱钢筋强度
         unsafe public float GetSteelGrade()
         {
-            return Module1.djj((global::Model*)Module1.dot(), m_ID);
+            return Module1.djj(Module1.dot(), m_ID);
         }
 
         // 设置柱钢筋强度
         unsafe public void SetSteelGrade(float gangh)
         {
-            Module1.dji((global::Model*)Module1.dot(), m_ID, gangh);
+            Module1.dji(Module1.dot(), m_ID, gangh);
         }
 
         // 获取柱抗震等级
         unsafe public int GetSeisGrade()
         {
-            return Module1.djh((global::Model*)Module1.dot(), m_ID);
+            return Module1.djh(Module1.dot(), m_ID);
         }
 
         // 设置柱抗震等级
         unsafe public void SetSeisGrade(int kzdj)
         {
-            Module1.djg((global::Model*)Module1.dot(), m_ID, kzdj);
+            Module1.djg(Module1.dot(), m_ID, kzdj);
         }
     }
 }

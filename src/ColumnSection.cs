@@ -12,7 +12,7 @@ namespace APIFrameworkRef
             if (disposing)
             {
                 //托管对象
-                Module1.delete((void*)m_sect, 44uL);
+                Module1.delete(m_sect, 44uL);
             }
         }
 

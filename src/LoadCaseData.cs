@@ -13,7 +13,7 @@ namespace APIFrameworkRef
             if (disposing)
             {
                 //托管对象
-                Module1.delete((void*)m_loadcase, 72uL);        
+                Module1.delete(m_loadcase, 72uL);        
             }
         }
 

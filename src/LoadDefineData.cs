@@ -13,7 +13,7 @@ namespace APIFrameworkRef
             if (disposing)
             {
                 //托管对象
-                Module1.delete((void*)m_loaddefine, 28uL);
+                Module1.delete(m_loaddefine, 28uL);
             }
         }
 

@@ -30,7 +30,7 @@ namespace APIFrameworkRef
         /// </summary>
         unsafe public int IsArc()
         {
-            return Module1.djx((global::Model*)Module1.dot(), m_ID);
+            return Module1.djx(Module1.dot(), m_ID);
         }
     }
 }

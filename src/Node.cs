@@ -23,19 +23,19 @@ namespace APIFrameworkRef
         /// ///设置节点坐标
         unsafe public void Set(float x, float y)
         {
-            Module1.dou((global::Model*)Module1.dot(), m_ID, x, y);
+            Module1.dou(Module1.dot(), m_ID, x, y);
         }
 
         /// ///获取节点标高
         unsafe public int GetElevation()
         {
-            return Module1.dor((global::Model*)Module1.dot(), m_ID);
+            return Module1.dor(Module1.dot(), m_ID);
         }
 
         /// ///设置节点标高
         unsafe public void SetElevation(int ele)
         {
-            Module1.doq((global::Model*)Module1.dot(), m_ID, ele);
+            Module1.doq(Module1.dot(), m_ID, ele);
         }
     }
 }

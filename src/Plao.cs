@@ -26,13 +26,13 @@ namespace APIFrameworkRef
         ///获取悬挑板截面
         unsafe public int GetSect()
         {
-            return Module1.dhr((global::Model*)Module1.dot(), m_ID);
+            return Module1.dhr(Module1.dot(), m_ID);
         }
 
         /// ///设置悬挑板截面
         unsafe public void SetSect(int isect)
         {
-            Module1.dhq((global::Model*)Module1.dot(), m_ID, isect);
+            Module1.dhq(Module1.dot(), m_ID, isect);
         }
     }
 }

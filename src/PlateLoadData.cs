@@ -33,7 +33,7 @@ namespace APIFrameworkRef
                 if (false == isCreateFlag)
                 {
                     //异常情况补充释放
-                    Module1.delete((void*)api, 32uL);
+                    Module1.delete(api, 32uL);
                 }
             }
         }
@@ -44,7 +44,7 @@ namespace APIFrameworkRef
             if (disposing)
             {
                 //托管对象
-                Module1.delete((void*)m_plateload, 32uL);
+                Module1.delete(m_plateload, 32uL);
             }
         }
 

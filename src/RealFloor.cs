@@ -23,7 +23,7 @@ namespace APIFrameworkRef
         /// </summary>
         unsafe void releaseArrayRegions()
         {
-            Module1.delete((void*)this.m_NaturalFloor, 44uL);
+            Module1.delete(this.m_NaturalFloor, 44uL);
         }
 
 
@@ -80,7 +80,7 @@ namespace APIFrameworkRef
             if (disposing)
             {
                 //托管对象
-                Module1.delete((void*)this.m_NaturalFloor, 44uL);
+                Module1.delete(this.m_NaturalFloor, 44uL);
             }
         }
 

@@ -26,7 +26,7 @@ namespace APIFrameworkRef
         /// 设置楼板厚度、恒载、活载及标高
         unsafe public void Set(int thick, int deadFaceLoad, float liveFaceLoad, int elevation)
         {
-            Module1.dhz((global::Model*)Module1.dot(), m_ID, thick, deadFaceLoad, liveFaceLoad, elevation);
+            Module1.dhz(Module1.dot(), m_ID, thick, deadFaceLoad, liveFaceLoad, elevation);
         }
     }
 }

@@ -26,7 +26,7 @@ namespace APIFrameworkRef
         ///获取洞口截面
         unsafe public int GetSect()
         {
-            return Module1.dht((global::Model*)Module1.dot(), m_ID);
+            return Module1.dht(Module1.dot(), m_ID);
         }
     }
 }

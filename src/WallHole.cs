@@ -28,7 +28,7 @@ namespace APIFrameworkRef
         /// </summary>
         unsafe public int GetSect()
         {
-            return Module1.dif((global::Model*)Module1.dot(), m_ID);
+            return Module1.dif(Module1.dot(), m_ID);
         }
 
         /// <summary>
@@ -36,7 +36,7 @@ namespace APIFrameworkRef
         /// </summary>
         unsafe public void SetSect(int isect)
         {
-            Module1.die((global::Model*)Module1.dot(), m_ID, isect);
+            Module1.die(Module1.dot(), m_ID, isect);
         }
 
         /// <summary>
@@ -44,7 +44,7 @@ namespace APIFrameworkRef
         /// </summary>
         unsafe public void SetSeg(int isect, int ec, int BtmEle)
         {
-            Module1.dic((global::Model*)Module1.dot(), m_ID, isect, ec, BtmEle);
+            Module1.dic(Module1.dot(), m_ID, isect, ec, BtmEle);
         }
     }
 }
