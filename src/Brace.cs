@@ -9,9 +9,8 @@ namespace APIFrameworkRef
 
         public Brace()
         {
-            int iD = TSGlobalVal.ID;
+            m_ID = TSGlobalVal.ID;
             TSGlobalVal.ID = (-9999);
-            m_ID = iD;
         }
 
         /// ///获取ID

@@ -8,9 +8,8 @@ namespace APIFrameworkRef
         private int m_ID;
         public Column()
         {
-            int iD = TSGlobalVal.ID;
+            m_ID = TSGlobalVal.ID;
             TSGlobalVal.ID = (-9999);
-            m_ID = iD;
         }
 
         // 通过柱ID，获取ID属性

@@ -11,9 +11,8 @@ namespace APIFrameworkRef
 
         public Net()
         {
-            int iD = TSGlobalVal.ID;
+            m_ID = TSGlobalVal.ID;
             TSGlobalVal.ID = (-9999);
-            m_ID = iD;
         }
 
         /// <summary>
