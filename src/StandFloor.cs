@@ -922,8 +922,8 @@ namespace APIFrameworkRef
 
             unsafe
             {
-                int num = CAPI.ANKGetNodeQty ();
-                for (int index = 0; index < num; ++index)
+                int nodeQty = CAPI.ANKGetNodeQty ();
+                for (int index = 0; index < nodeQty; ++index)
                 {
                     TSGlobalVal.ID = CAPI.ANKGetNodeID (index + 1);
                     Node node = new Node();
@@ -932,8 +932,8 @@ namespace APIFrameworkRef
                     if (!m_Nodes.ContainsKey(pmid))
                         m_Nodes.Add(pmid, node);
                 }
-                int num1 = CAPI.ANKGetNetQty ();
-                for (int index = 0; index < num1; ++index)
+                int netQty = CAPI.ANKGetNetQty ();
+                for (int index = 0; index < netQty; ++index)
                 {
                     TSGlobalVal.ID = CAPI.ANKGetNetID (index + 1);
                     Net net = new Net();
@@ -942,8 +942,8 @@ namespace APIFrameworkRef
                     if (!m_Nets.ContainsKey(pmid))
                         m_Nets.Add(pmid, net);
                 }
-                int num3 = CAPI.ANKGetSlabHoleQty ();
-                for (int index = 0; index < num3; ++index)
+                int slabHoleQty = CAPI.ANKGetSlabHoleQty ();
+                for (int index = 0; index < slabHoleQty; ++index)
                 {
                     TSGlobalVal.ID = CAPI.ANKGetSlabHoleID (index + 1);
                     SlabHole slabHole = new SlabHole();
@@ -953,8 +953,8 @@ namespace APIFrameworkRef
                     if (!m_SlabHoles.ContainsKey(pmid))
                         m_SlabHoles.Add(pmid, slabHole);
                 }
-                int num4 = CAPI.ANKGetPlaoQty ();
-                for (int index = 0; index < num4; ++index)
+                int plaoQty = CAPI.ANKGetPlaoQty ();
+                for (int index = 0; index < plaoQty; ++index)
                 {
                     TSGlobalVal.ID = CAPI.ANKGetPlaoID (index + 1);
                     Plao plao = new Plao();
@@ -979,8 +979,8 @@ namespace APIFrameworkRef
             }
             unsafe
             {
-                int num = CAPI.ANKGetBeamQty ();
-                for (int index = 0; index < num; ++index)
+                int beamQty = CAPI.ANKGetBeamQty ();
+                for (int index = 0; index < beamQty; ++index)
                 {
                     TSGlobalVal.ID = CAPI.ANKGetBeamID (index + 1);
                     Beam beam = new Beam();
@@ -1005,8 +1005,8 @@ namespace APIFrameworkRef
             }
             unsafe
             {
-                int num = CAPI.ANKGetColumnQty ();
-                for (int index = 0; index < num; ++index)
+                int columnQty = CAPI.ANKGetColumnQty ();
+                for (int index = 0; index < columnQty; ++index)
                 {
                     TSGlobalVal.ID = CAPI.ANKGetColumnID (index + 1);
                     Column column = new Column();
@@ -1030,8 +1030,8 @@ namespace APIFrameworkRef
             }
             unsafe
             {
-                int num = CAPI.ANKGetWallQty ();
-                for (int index = 0; index < num; ++index)
+                int wallQty = CAPI.ANKGetWallQty ();
+                for (int index = 0; index < wallQty; ++index)
                 {
                     TSGlobalVal.ID = CAPI.ANKGetWallID (index + 1);
                     Wall wall = new Wall();
@@ -1055,8 +1055,8 @@ namespace APIFrameworkRef
             }
             unsafe
             {
-                int num = CAPI.ANKGetWallHoleQty ();
-                for (int index = 0; index < num; ++index)
+                int wallHoleQty = CAPI.ANKGetWallHoleQty ();
+                for (int index = 0; index < wallHoleQty; ++index)
                 {
                     TSGlobalVal.ID = CAPI.ANKGetWallHoleID (index + 1);
                     WallHole wndr = new WallHole();
@@ -1080,8 +1080,8 @@ namespace APIFrameworkRef
             }
             unsafe
             {
-                int num = CAPI.ANKGetSlabQty ();
-                for (int index = 0; index < num; ++index)
+                int slabQty = CAPI.ANKGetSlabQty ();
+                for (int index = 0; index < slabQty; ++index)
                 {
                     TSGlobalVal.ID = CAPI.ANKGetSlabID (index + 1);
                     Slab slab = new Slab();
@@ -1106,8 +1106,8 @@ namespace APIFrameworkRef
             }
             unsafe
             {
-                int num = CAPI.ANKGetBraceQty ();
-                for (int index = 0; index < num; ++index)
+                int braceQty = CAPI.ANKGetBraceQty ();
+                for (int index = 0; index < braceQty; ++index)
                 {
                     TSGlobalVal.ID = CAPI.ANKGetBraceID (index + 1);
                     Brace brace = new Brace();
